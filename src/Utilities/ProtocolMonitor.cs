@@ -1,0 +1,9 @@
+namespace Utilities {
+	public class ProtocolMonitor {
+		public SystemProcess process;
+
+		public ProtocolMonitor( string cfgPath ) {
+			process = new SystemProcess( cfgPath );
+		}
+	}
+}

@@ -24,7 +24,7 @@ namespace DNAEngine {
 
                 // With exactly one argument the duplicate check matches on that argument as given;
                 // otherwise it uses the name held after loading the profile.
-                exeName = (args.Length == 1 ) ? Convert.ToString( args[0] ) : process.processName;
+                exeName = (args.Length == 1 ) ? args[0] : process.processName;
 
 				// A count above one means another DNAEngine.exe was started with the same name
 				// besides this one, so this copy exits with -1 before logging or running.
